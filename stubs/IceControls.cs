@@ -82,8 +82,15 @@ namespace Ice.Lib.Framework
         public string DBColumn { get; set; }
     }
 
+    /// <summary>
+    /// Shows a view's rows; an edited cell goes to the view's row, and a cell typed into the new row
+    /// adds a row to the view once the cell's value is set.
+    /// </summary>
     public class EpiUltraGrid : DataGridView
     {
+        private EpiDataView epiView;
+        private bool busy;
+
         public string EpiGuid { get; set; }
         public string EpiBinding { get; set; }
         public string[] BaseCurrencyCols { get; set; }
@@ -92,22 +99,63 @@ namespace Ice.Lib.Framework
         public string[] PreserveColSettings { get; set; }
         public UltraGridLayout DisplayLayout { get; } = new UltraGridLayout();
 
-        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        public new object DataSource
         {
-            DisplayLayout.Apply(this);
-            base.OnDataBindingComplete(e);
+            get { return epiView?.dataView; }
+            set { }
+        }
+
+        internal void Bind(EpiDataView view)
+        {
+            epiView = view;
+            foreach (DataColumn column in view.dataView.Table.Columns)
+                Columns.Add(new DataGridViewTextBoxColumn
+                {
+                    Name = column.ColumnName, SortMode = DataGridViewColumnSortMode.NotSortable, Visible = DisplayLayout.Shows(column.ColumnName)
+                });
+            view.dataView.ListChanged += (s, e) => { if (!busy) Reload(); };
+            Reload();
+        }
+
+        private void Reload()
+        {
+            busy = true;
+            Rows.Clear();
+            foreach (DataRowView row in epiView.dataView)
+                Rows.Add(row.Row.ItemArray);
+            busy = false;
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            if (!busy && CurrentCell != null && CurrentCell.RowIndex < epiView.dataView.Count)
+                epiView.Row = CurrentCell.RowIndex;
+            base.OnCurrentCellChanged(e);
         }
 
         /// <summary>A value that the screen rejects with a UIException is dropped quietly.</summary>
-        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
-            if (e.Exception is UIException || e.Exception?.InnerException is UIException)
-            {
-                e.ThrowException = false;
-                CancelEdit();
+            base.OnCellValidating(e);
+            if (e.Cancel || Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].Value) == Convert.ToString(e.FormattedValue))
                 return;
+            busy = true;
+            bool adding = e.RowIndex >= epiView.dataView.Count;
+            DataRowView row = adding ? epiView.dataView.AddNew() : epiView.dataView[e.RowIndex];
+            try
+            {
+                epiView.Row = adding ? epiView.dataView.Count - 1 : e.RowIndex;
+                row[Columns[e.ColumnIndex].Name] = e.FormattedValue;
+                row.EndEdit();
             }
-            base.OnDataError(displayErrorDialogIfNoHandler, e);
+            catch (Exception ex)
+            {
+                row.CancelEdit();
+                if (!(ex is UIException))
+                    ExceptionBox.Show(ex);
+            }
+            busy = false;
+            BeginInvoke((Action)Reload);
         }
     }
 
@@ -178,21 +226,10 @@ namespace Ice.Lib.Framework
             EpiDataView view = trans.EpiDataViews[parts[0]];
             if (control is EpiButton)
                 control.Click += (s, e) => trans.ButtonClick(binding);
-            else if (control is DataGridView)
-                BindGrid((DataGridView)control, view);
+            else if (control is EpiUltraGrid)
+                ((EpiUltraGrid)control).Bind(view);
             else
                 BindValue(control, view, parts[1]);
-        }
-
-        /// <summary>The grid shows the view, and its current row is the view's Row.</summary>
-        private void BindGrid(DataGridView grid, EpiDataView view)
-        {
-            grid.DataSource = null;
-            grid.DataMember = string.Empty;
-            grid.DataSource = view.dataView;
-            CurrencyManager rows = (CurrencyManager)BindingContext[view.dataView];
-            rows.PositionChanged += (s, e) => { if (view.Row != rows.Position) view.Row = rows.Position; };
-            view.Changed += (s, e) => { if (view.HasRow && rows.Position != view.Row) rows.Position = view.Row; };
         }
 
         /// <summary>The control shows the column of the view's current row, and its edits go to it.</summary>

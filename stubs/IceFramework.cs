@@ -55,13 +55,13 @@ namespace Ice.Lib.Framework
         private int row = -1;
         private readonly List<RowRule> rules = new List<RowRule>();
 
-        /// <summary>Raised when the view is notified, its current row moves or its data changes.</summary>
+        /// <summary>Raised when the view is notified (with the EpiNotifyArgs), its current row moves or its data changes.</summary>
         internal event EventHandler Changed;
 
         public int Row
         {
             get { return row; }
-            set { row = value; Refresh(); }
+            set { row = value; Refresh(EventArgs.Empty); }
         }
 
         public bool HasRow { get { return row >= 0 && row < dataView.Count; } }
@@ -72,19 +72,23 @@ namespace Ice.Lib.Framework
             dataView.ListChanged += (s, e) =>
             {
                 if (!HasRow) row = dataView.Count > 0 ? 0 : -1;
-                Refresh();
+                Refresh(EventArgs.Empty);
             };
         }
 
-        public void Notify(EpiNotifyArgs args) { Row = args.Row; }
+        public void Notify(EpiNotifyArgs args)
+        {
+            row = args.Row;
+            Refresh(args);
+        }
 
         public void AddRowRule(RowRule rule) { rules.Add(rule); }
 
-        private void Refresh()
+        private void Refresh(EventArgs e)
         {
             foreach (RowRule rule in rules)
                 rule.Evaluate(HasRow ? dataView[row] : null);
-            Changed?.Invoke(this, EventArgs.Empty);
+            Changed?.Invoke(this, e);
         }
     }
 

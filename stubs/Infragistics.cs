@@ -60,15 +60,10 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridOverride Override { get; } = new UltraGridOverride();
         public UIElementBorderStyle BorderStyle { get; set; }
 
-        /// <summary>Shows only the band's columns that are not hidden, in their visible positions.</summary>
-        internal void Apply(DataGridView grid)
+        /// <summary>Whether the band shows the column: only its columns that are not hidden are shown.</summary>
+        internal bool Shows(string key)
         {
-            List<UltraGridColumn> band = BandsSerializer.SelectMany(b => b.Columns.OfType<UltraGridColumn>()).ToList();
-            foreach (DataGridViewColumn column in grid.Columns)
-                column.Visible = band.Any(c => c.Key == column.DataPropertyName && !c.Hidden);
-            foreach (UltraGridColumn c in band.OrderBy(c => c.Header.VisiblePosition))
-                if (grid.Columns.Contains(c.Key))
-                    grid.Columns[c.Key].DisplayIndex = Math.Min(c.Header.VisiblePosition, grid.Columns.Count - 1);
+            return BandsSerializer.SelectMany(b => b.Columns.OfType<UltraGridColumn>()).Any(c => c.Key == key && !c.Hidden);
         }
     }
 }
@@ -126,7 +121,7 @@ namespace Infragistics.Win.UltraWinDock
                 TabControl tabs = new TabControl { Dock = DockStyle.Fill, Alignment = (TabAlignment)DefaultGroupSettings.TabLocation };
                 foreach (DockableControlPane pane in area.Panes.OfType<DockableControlPane>())
                 {
-                    TabPage page = new TabPage(pane.Text) { Name = pane.Key };
+                    TabPage page = new TabPage(pane.Text) { Name = pane.Key ?? string.Empty };
                     pane.Control.Dock = DockStyle.Fill;
                     page.Controls.Add(pane.Control);
                     tabs.TabPages.Add(page);
