@@ -1,5 +1,8 @@
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Erp.Proxy.BO;
+using Ice.Lib.Framework;
 using Xunit;
 
 namespace Tests
@@ -64,8 +67,151 @@ namespace Tests
                 screen.TypeVendorID(-1, "DELTA");
                 Assert.Equal(new[] { "ACME", "evans" }, screen.GridIDs);
                 Assert.Equal("ACME~evans", screen.Find<TextBox>("txtSupplier").Text);
-                Assert.Equal(1, Application.OpenForms.Count);
+                Assert.Single(Application.OpenForms);
             }
+        }
+
+        [Fact]
+        public void Submit_RunsTheProcessOnTheGridsVendorNums()
+        {
+            using (Screen screen = new Screen())
+            {
+                screen.Find<TextBox>("enuYear").Text = "2025";
+                screen.PickSuppliers(0, 1);
+                screen.Click("btnSubmit");
+                DataRow run = ErpServer.Runs.Rows[ErpServer.Runs.Rows.Count - 1];
+                Assert.Equal("2025", run["TaxYear"]);
+                Assert.Equal("101~102", run["SupplierList"]);
+            }
+        }
+
+        [Fact]
+        public void SubmitToAgent_QueuesAndBlanks_UnknownAgentShowsErrorAndKeeps()
+        {
+            using (Screen screen = new Screen())
+            {
+                screen.Find<TextBox>("enuYear").Text = "2025";
+                screen.Find<ComboBox>("cmbFormType").SelectedValue = "NEC";
+                screen.PickSuppliers(2);
+                int tasks = ErpServer.Tasks.Rows.Count;
+                screen.Click("btnProcessSubmit");
+                Assert.Equal("2025 NEC 103", string.Join(" ", ErpServer.Tasks.Rows[tasks].ItemArray.Take(3)));
+                Assert.Equal("  ", string.Join(" ", screen.Param.Row.ItemArray.Take(3)));
+                Assert.Equal("", screen.Find<TextBox>("enuYear").Text);
+
+                screen.Find<TextBox>("enuYear").Text = "2026";
+                screen.Param["AgentID"] = "NoSuchAgent";
+                Form error = Screen.Answer(() => screen.Click("btnProcessSubmit"), e => { });
+                Assert.Contains("NoSuchAgent", error.Controls.OfType<Label>().Single().Text);
+                Assert.Equal("2026  103", string.Join(" ", screen.Param.Row.ItemArray.Take(3)));
+                Assert.Equal(tasks + 1, ErpServer.Tasks.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void AgentTasks_SavedTaskLoadsBackIntoTheGrid_MissingTaskLeavesIt()
+        {
+            using (Screen screen = new Screen())
+            {
+                screen.Find<TextBox>("enuYear").Text = "2024";
+                screen.PickSuppliers(0, 3);
+                screen.Trans.SaveProcessTask();
+                DataRow task = ErpServer.Tasks.Rows[ErpServer.Tasks.Rows.Count - 1];
+                Assert.Equal("101~105", task["SupplierList"]);
+
+                screen.PickSuppliers(1);
+                screen.Trans.GetParamsFromAgent(ErpServer.AgentID, 0, (int)task["AgentTaskNum"]);
+                Assert.Equal(new[] { "ACME", "EVANS" }, screen.GridIDs);
+                Assert.Equal("2024", screen.Find<TextBox>("enuYear").Text);
+                screen.Param["TaxYear"] = "1999";
+                screen.Trans.GetParamTaskDef();
+                Assert.Equal("2024", screen.Param["TaxYear"]);
+                Assert.Equal("CurrentYear~PriorYear", screen.Trans.GetTokenList("string"));
+
+                screen.Trans.GetParamsFromAgent(ErpServer.AgentID, 0, -1);
+                Assert.Equal(0, screen.Trans.ReportParmsView.dataView.Count);
+                Assert.Equal(new[] { "ACME", "EVANS" }, screen.GridIDs);
+            }
+        }
+
+        [Fact]
+        public void Clear_BringsBackSavedDefaults_OrNewParametersOnceRemoved()
+        {
+            using (Screen screen = new Screen())
+            {
+                screen.Find<TextBox>("enuYear").Text = "2023";
+                screen.Find<ComboBox>("cmbFormType").SelectedValue = "INT";
+                screen.PickSuppliers(1, 2);
+                screen.Click("btnSaveDefaults");
+                screen.PickSuppliers(0);
+                screen.Find<TextBox>("enuYear").Text = "1999";
+                screen.Click("btnClear");
+                Assert.Equal("2023 INT 102~103", string.Join(" ", screen.Param.Row.ItemArray.Take(3)));
+                Assert.Equal(new[] { "BAKER", "CARTER" }, screen.GridIDs);
+                Assert.Equal("INT", screen.Find<ComboBox>("cmbFormType").SelectedValue);
+
+                screen.Click("btnRemoveDefaults");
+                screen.Click("btnClear");
+                Assert.Equal("   SystemTaskAgent 0 0 False", string.Join(" ", screen.Param.Row.ItemArray));
+                Assert.Empty(screen.GridIDs);
+                Assert.Equal("", screen.Find<TextBox>("txtSupplier").Text);
+            }
+        }
+
+        [Fact]
+        public void Launches_HandOnTheScreensValues()
+        {
+            using (Screen screen = new Screen())
+            {
+                screen.Find<TextBox>("enuYear").Text = "2025";
+                screen.Find<ComboBox>("cmbFormType").SelectedValue = "NEC";
+                screen.PickSuppliers(0, 1);
+                string[] values = { "FormTypeList = NEC", "SupplierList = 101~102", "TaxYear = 2025" };
+                Assert.Equal(values, Launched(screen, "btnGenerate1099", "Erp.UIProc.GenSup1099"));
+                string[] report = Launched(screen, "btnReport1099", "Erp.UIRpt.RepSup1099");
+                Assert.Equal(values, report.Take(3));
+                Assert.Contains("<Control Name=\"enuYear\" Type=\"Ice.Lib.Framework.EpiNumericEditor\" EpiBinding=\"ReportParam.TaxYear\" />", report[3]);
+                Assert.Equal(new[] { "FormTypeList = NEC", "TaxYear = 2025" }, Launched(screen, "btnExport1099", "Erp.UIProc.Export1099"));
+            }
+        }
+
+        private static string[] Launched(Screen screen, string button, string program)
+        {
+            Form window = Screen.Answer(() => screen.Click(button), w => { });
+            Assert.Equal(program, window.Text);
+            string[] lines = window.Controls.OfType<TextBox>().Single().Lines;
+            window.Close();
+            return lines;
+        }
+
+        [Fact]
+        public void RowRules_ScheduleOnlyForALoadedTask_RecurringOnlyWithoutSchedule()
+        {
+            using (Screen screen = new Screen())
+            {
+                TextBox schedule = screen.Find<TextBox>("txtSchedule");
+                CheckBox recurring = screen.Find<CheckBox>("chkRecurring");
+                Assert.False(schedule.Visible);
+                Assert.True(recurring.Visible);
+                screen.Trans.SaveProcessTask();
+                screen.Trans.GetParamsFromAgent(ErpServer.AgentID, 0, ErpServer.Tasks.Rows.Count);
+                Assert.True(schedule.Visible);
+                schedule.Text = "7";
+                Assert.Equal(7L, screen.Param["AgentSchedNum"]);
+                Assert.False(recurring.Visible);
+            }
+        }
+
+        [Fact]
+        public void Close_DetachesTheVendorIDLookup()
+        {
+            DataTable vendors;
+            using (Screen screen = new Screen())
+            {
+                vendors = ((DataView)screen.Grid.DataSource).Table;
+                Assert.Throws<UIException>(() => { vendors.NewRow()["VendorID"] = "NOPE"; });
+            }
+            vendors.NewRow()["VendorID"] = "NOPE";
         }
     }
 }
