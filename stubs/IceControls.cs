@@ -244,7 +244,9 @@ namespace Ice.Lib.Framework
                 if (busy || Convert.ToString(current) == Convert.ToString(value.GetValue(control)))
                     return;
                 busy = true;
-                value.SetValue(control, value.PropertyType == typeof(string) ? Convert.ToString(current) : current is DBNull ? null : current);
+                value.SetValue(control, value.PropertyType == typeof(bool) ? (object)true.Equals(current) : Convert.ToString(current));
+                if (control is ComboBox && Convert.ToString(value.GetValue(control)) != Convert.ToString(current))
+                    ((ComboBox)control).SelectedIndex = -1;
                 busy = false;
             };
             value.AddValueChanged(control, (s, e) =>

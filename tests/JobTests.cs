@@ -103,6 +103,7 @@ namespace Tests
                 screen.Param["AgentID"] = "NoSuchAgent";
                 Form error = Screen.Answer(() => screen.Click("btnProcessSubmit"), e => { });
                 Assert.Contains("NoSuchAgent", error.Controls.OfType<Label>().Single().Text);
+                error.Close();
                 Assert.Equal("2026  103", string.Join(" ", screen.Param.Row.ItemArray.Take(3)));
                 Assert.Equal(tasks + 1, ErpServer.Tasks.Rows.Count);
             }
@@ -154,6 +155,7 @@ namespace Tests
                 screen.Click("btnClear");
                 Assert.Equal("   SystemTaskAgent 0 0 False", string.Join(" ", screen.Param.Row.ItemArray));
                 Assert.Empty(screen.GridIDs);
+                Assert.Equal(-1, screen.Find<ComboBox>("cmbFormType").SelectedIndex);
                 Assert.Equal("", screen.Find<TextBox>("txtSupplier").Text);
             }
         }

@@ -96,8 +96,10 @@ namespace Tests
             Application.DoEvents();
         }
 
+        /// <summary>Closes the screen; an error message left open means the job failed on its way.</summary>
         public void Dispose()
         {
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Text == "Message");
             foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
                 other.Close();
             Form.Close();
