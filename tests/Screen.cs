@@ -99,11 +99,11 @@ namespace Tests
         /// <summary>Closes the screen; an error message left open means the job failed on its way.</summary>
         public void Dispose()
         {
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Text == "Message");
-            foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
-                other.Close();
+            var others = Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList();
+            others.ForEach(f => f.Close());
             Form.Close();
             Form.Dispose();
+            Assert.DoesNotContain(others, f => f.Text == "Message");
         }
     }
 }
