@@ -99,6 +99,7 @@ namespace Ice.Lib.Framework
         public string[] PreserveColSettings { get; set; }
         public UltraGridLayout DisplayLayout { get; } = new UltraGridLayout();
 
+        /// <summary>The view that the grid shows; the designer's own dataset is dropped, as the framework binds the view.</summary>
         public new object DataSource
         {
             get { return epiView?.dataView; }

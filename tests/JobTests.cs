@@ -33,8 +33,7 @@ namespace Tests
         {
             using (Screen screen = new Screen())
             {
-                screen.Find<TextBox>("enuYear").Text = "2025";
-                screen.Find<ComboBox>("cmbFormType").SelectedValue = "NEC";
+                screen.Enter("2025", "NEC");
                 Assert.Equal("2025", screen.Param["TaxYear"]);
                 Assert.Equal("NEC", screen.Param["FormTypeList"]);
             }
@@ -90,8 +89,7 @@ namespace Tests
         {
             using (Screen screen = new Screen())
             {
-                screen.Find<TextBox>("enuYear").Text = "2025";
-                screen.Find<ComboBox>("cmbFormType").SelectedValue = "NEC";
+                screen.Enter("2025", "NEC");
                 screen.PickSuppliers(2);
                 int tasks = ErpServer.Tasks.Rows.Count;
                 screen.Click("btnProcessSubmit");
@@ -140,8 +138,7 @@ namespace Tests
         {
             using (Screen screen = new Screen())
             {
-                screen.Find<TextBox>("enuYear").Text = "2023";
-                screen.Find<ComboBox>("cmbFormType").SelectedValue = "INT";
+                screen.Enter("2023", "INT");
                 screen.PickSuppliers(1, 2);
                 screen.Click("btnSaveDefaults");
                 screen.PickSuppliers(0);
@@ -165,8 +162,7 @@ namespace Tests
         {
             using (Screen screen = new Screen())
             {
-                screen.Find<TextBox>("enuYear").Text = "2025";
-                screen.Find<ComboBox>("cmbFormType").SelectedValue = "NEC";
+                screen.Enter("2025", "NEC");
                 screen.PickSuppliers(0, 1);
                 string[] values = { "FormTypeList = NEC", "SupplierList = 101~102", "TaxYear = 2025" };
                 Assert.Equal(values, Launched(screen, "btnGenerate1099", "Erp.UIProc.GenSup1099"));

@@ -22,6 +22,13 @@ namespace Tests
             Application.DoEvents();
         }
 
+        /// <summary>Types the tax year and picks the form type, as a user does on the Selection tab.</summary>
+        public void Enter(string taxYear, string formType)
+        {
+            Find<TextBox>("enuYear").Text = taxYear;
+            Find<ComboBox>("cmbFormType").SelectedValue = formType;
+        }
+
         public T Find<T>(string name) where T : Control { return (T)Form.Controls.Find(name, true).Single(); }
 
         public DataRowView Param { get { return Trans.ReportParmsView.dataView[Trans.ReportParmsView.Row]; } }
