@@ -47,8 +47,9 @@ namespace Tests
         /// <summary>Brings the button's tab to the front, as a user would, and clicks it.</summary>
         public void Click(string button)
         {
-            ShowTab(Find<Button>(button));
-            Find<Button>(button).PerformClick();
+            Button clicked = Find<Button>(button);
+            ShowTab(clicked);
+            clicked.PerformClick();
             Application.DoEvents();
         }
 
