@@ -61,8 +61,8 @@ namespace Erp.UI.Proc.Proc1099
             rule.AddAction(RuleAction.AddControlSettings(this, "ReportParam.AgentSchedNum", SettingStyle.Visible));
             ReportParmsView.AddRowRule(rule);
 
-            // The recurring option is shown only when no schedule is selected.
-            rule = new RowRule("AgentSchedNum", RuleCondition.Equals, 0);
+            // The recurring option is shown only when a schedule is selected.
+            rule = new RowRule("AgentSchedNum", RuleCondition.GreaterThan, 0);
             rule.AddAction(RuleAction.AddControlSettings(this, "ReportParam.RecurringTask", SettingStyle.Visible));
             ReportParmsView.AddRowRule(rule);            
         }

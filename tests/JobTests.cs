@@ -183,20 +183,20 @@ namespace Tests
         }
 
         [Fact]
-        public void RowRules_ScheduleOnlyForALoadedTask_RecurringOnlyWithoutSchedule()
+        public void RowRules_ScheduleOnlyForALoadedTask_RecurringOnlyWithASchedule()
         {
             using (Screen screen = new Screen())
             {
                 TextBox schedule = screen.Find<TextBox>("txtSchedule");
                 CheckBox recurring = screen.Find<CheckBox>("chkRecurring");
                 Assert.False(schedule.Visible);
-                Assert.True(recurring.Visible);
+                Assert.False(recurring.Visible);
                 screen.Trans.SaveProcessTask();
                 screen.Trans.GetParamsFromAgent(ErpServer.AgentID, 0, ErpServer.Tasks.Rows.Count);
                 Assert.True(schedule.Visible);
                 schedule.Text = "7";
                 Assert.Equal(7L, screen.Param["AgentSchedNum"]);
-                Assert.False(recurring.Visible);
+                Assert.True(recurring.Visible);
             }
         }
 
