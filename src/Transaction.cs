@@ -182,13 +182,13 @@ namespace Erp.UI.Proc.Proc1099
             adapter.RunDirect();
         }
 
-        override protected void adapterSubmitToAgent(string agentID, Int64 angetSchedNum, int agentTaskNum)
+        override protected void adapterSubmitToAgent(string agentID, Int64 agentSchedNum, int agentTaskNum)
         {
             PushStatusText(Ice.Lib.Framework.EpiString.GetString("retrievingData"), true);
             try
             {
                 preSubmit();
-                adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+                adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
                 // After a schedule is submitted, the year, form types and supplier list are
                 // blanked so the same task is not queued again by accident. If submission throws,
                 // these values stay as they were.
@@ -206,9 +206,9 @@ namespace Erp.UI.Proc.Proc1099
         }
 
         // Invokes the agent definition back end
-        override protected void adapterGetParamsFromAgent(string agentID,Int64 angetSchedNum, int agentTaskNum)
+        override protected void adapterGetParamsFromAgent(string agentID,Int64 agentSchedNum, int agentTaskNum)
         {
-            adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
             
             // Agent parameters may come back with no row, and loadParms reads the current row.
             if (ReportParmsView.dataView.Count > 0)
