@@ -341,7 +341,7 @@ namespace Erp.UI.Proc.Proc1099
             return adapter.RemoveDefaults(paramSetID); 
         }
         //Launching Generate1099 screen
-        public void Generate1099(ProcessCallerCallBack CallBackTo1099Procesing)
+        public void Generate1099(ProcessCallerCallBack CallBackTo1099Processing)
         {
             preSubmit();
             // The row belongs to a throwaway table whose columns match the values the launched
@@ -358,13 +358,13 @@ namespace Erp.UI.Proc.Proc1099
             LaunchFormOptions launchOptions = new LaunchFormOptions();
             launchOptions.ValueIn = row;
             launchOptions.IsModal = false;
-            launchOptions.CallBackMethod = CallBackTo1099Procesing;
+            launchOptions.CallBackMethod = CallBackTo1099Processing;
 
             ProcessCaller.LaunchForm(this, "Erp.UIProc.GenSup1099", launchOptions);
 
         }
         //Launching Process1099 Reporting screen
-        public void Report1099(EpiBaseForm proc1099, ProcessCallerCallBack CallBackTo1099Procesing)
+        public void Report1099(EpiBaseForm proc1099, ProcessCallerCallBack CallBackTo1099Processing)
         {
             preSubmit();
             DataRow row = new DataTable { Columns = { { "FormTypeList", typeof(string) }
@@ -384,11 +384,11 @@ namespace Erp.UI.Proc.Proc1099
             LaunchFormOptions launchOptions = new LaunchFormOptions();
             launchOptions.ValueIn = row;
             launchOptions.IsModal = false;
-            launchOptions.CallBackMethod = CallBackTo1099Procesing;
+            launchOptions.CallBackMethod = CallBackTo1099Processing;
             ProcessCaller.LaunchForm(this, "Erp.UIRpt.RepSup1099", launchOptions);
         }
         //Export1099 UIProc
-        public void Export1099(ProcessCallerCallBack CallBackTo1099Procesing)
+        public void Export1099(ProcessCallerCallBack CallBackTo1099Processing)
         {
             // Export only passes the year and form types. It does not call preSubmit and ignores
             // the supplier selection.
@@ -402,7 +402,7 @@ namespace Erp.UI.Proc.Proc1099
             LaunchFormOptions launchOptions = new LaunchFormOptions();
             launchOptions.ValueIn = row;
             launchOptions.IsModal = false;
-            launchOptions.CallBackMethod = CallBackTo1099Procesing;
+            launchOptions.CallBackMethod = CallBackTo1099Processing;
             ProcessCaller.LaunchForm(this, "Erp.UIProc.Export1099", launchOptions);
         }
         #endregion
